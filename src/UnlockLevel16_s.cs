@@ -1,0 +1,38 @@
+using UnityEngine;
+
+public class UnlockLevel16_s : MonoBehaviour
+{
+    public int s16;
+    public GameObject solu1a;
+    public GameObject solu1b;
+    public GameObject PauseBug;
+    
+    void Start()
+    {
+
+    }
+    
+    void Update()
+    {
+    }
+    
+     void OnTriggerEnter()
+    {
+        // Off then on reruns PauseBug's OnDisable and OnEnable handlers.
+        PauseBug.SetActive(false);
+        PauseBug.SetActive(true);
+        PlayerData data = SaveSystem.LoadPlayer();
+        s16 = data.sol16;
+        // Only 1 shows both objects; any other value hides them.
+        if (s16 == 1)
+        {
+        solu1a.SetActive(true);
+        solu1b.SetActive(true);
+        }
+        else{
+        solu1a.SetActive(false);
+        solu1b.SetActive(false);
+        }
+    }
+
+}

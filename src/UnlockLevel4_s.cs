@@ -1,0 +1,38 @@
+using UnityEngine;
+
+public class UnlockLevel4_s : MonoBehaviour
+{
+    public int s4;
+    public GameObject solu1a;
+    public GameObject solu1b;
+    public GameObject PauseBug;
+    
+    void Start()
+    {
+
+    }
+    
+    void Update()
+    {
+    }
+    
+     void OnTriggerEnter()
+    {
+        // Off then on reruns PauseBug's OnDisable and OnEnable handlers.
+        PauseBug.SetActive(false);
+        PauseBug.SetActive(true);
+        PlayerData data = SaveSystem.LoadPlayer();
+        s4 = data.sol4;
+        // Only 1 shows both objects; any other value hides them.
+        if (s4 == 1)
+        {
+        solu1a.SetActive(true);
+        solu1b.SetActive(true);
+        }
+        else{
+        solu1a.SetActive(false);
+        solu1b.SetActive(false);
+        }
+    }
+
+}

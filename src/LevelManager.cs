@@ -247,9 +247,9 @@ public class LevelManager : MonoBehaviour
     void Start()
     {
         //display stars on game end
-        PlayerData data = SaveSystem.LoadPlayer();
-        // Totals come from the save, not from the inspector values, so any inspector edits are
-        // overwritten here.
+        // With no save yet, the totals and the flag read as this LevelManager's own values.
+        PlayerData data = SaveSystem.LoadPlayer() ?? new PlayerData(this);
+        // Totals come from the save when one exists, so any inspector edits are overwritten here.
         starCount = data.stars;
         //display gems on game end
         gemCount = data.gems;
@@ -266,7 +266,7 @@ public class LevelManager : MonoBehaviour
 
         //set items as visible or invisible on game start
         PlayerData2 data2 = SaveSystem2.LoadPlayer2();
-        level2State = data2.state2;
+        level2State = data2?.state2 ?? 0;
         if (level2State == 1)
         {
             button2.SetActive(true);
@@ -279,7 +279,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData3 data3 = SaveSystem3.LoadPlayer3();
-        level3State = data3.state3;
+        level3State = data3?.state3 ?? 0;
         // Unlocking level 3 also shows the arrows leading on to level 4.
         if (level3State == 1)
         {
@@ -297,7 +297,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData4 data4 = SaveSystem4.LoadPlayer4();
-        level4State = data4.state4;
+        level4State = data4?.state4 ?? 0;
         if (level4State == 1)
         {
             button4.SetActive(true);
@@ -310,7 +310,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData5 data5 = SaveSystem5.LoadPlayer5();
-        level5State = data5.state5;
+        level5State = data5?.state5 ?? 0;
         if (level5State == 1)
         {
             button5.SetActive(true);
@@ -323,7 +323,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData6 data6 = SaveSystem6.LoadPlayer6();
-        level6State = data6.state6;
+        level6State = data6?.state6 ?? 0;
         // Unlocking level 6 also shows the arrows leading on to level 7.
         if (level6State == 1)
         {
@@ -341,7 +341,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData7 data7 = SaveSystem7.LoadPlayer7();
-        level7State = data7.state7;
+        level7State = data7?.state7 ?? 0;
         if (level7State == 1)
         {
             button7.SetActive(true);
@@ -354,7 +354,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData8 data8 = SaveSystem8.LoadPlayer8();
-        level8State = data8.state8;
+        level8State = data8?.state8 ?? 0;
         if (level8State == 1)
         {
             button8.SetActive(true);
@@ -367,7 +367,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData9 data9 = SaveSystem9.LoadPlayer9();
-        level9State = data9.state9;
+        level9State = data9?.state9 ?? 0;
         // Unlocking level 9 also shows the arrows leading on to level 10.
         if (level9State == 1)
         {
@@ -385,7 +385,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData10 data10 = SaveSystem10.LoadPlayer10();
-        level10State = data10.state10;
+        level10State = data10?.state10 ?? 0;
         if (level10State == 1)
         {
             button10.SetActive(true);
@@ -398,7 +398,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData11 data11 = SaveSystem11.LoadPlayer11();
-        level11State = data11.state11;
+        level11State = data11?.state11 ?? 0;
         // Level 11 needs two conditions: its own progress state and the purchased access to levels
         // 11–20.
         if (level11State == 1 && levels11_20==1)
@@ -413,7 +413,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData12 data12 = SaveSystem12.LoadPlayer12();
-        level12State = data12.state12;
+        level12State = data12?.state12 ?? 0;
         // Unlocking level 12 also shows the arrows leading on to level 13.
         if (level12State == 1)
         {
@@ -431,7 +431,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData13 data13 = SaveSystem13.LoadPlayer13();
-        level13State = data13.state13;
+        level13State = data13?.state13 ?? 0;
         if (level13State == 1)
         {
             button13.SetActive(true);
@@ -444,7 +444,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData14 data14 = SaveSystem14.LoadPlayer14();
-        level14State = data14.state14;
+        level14State = data14?.state14 ?? 0;
         if (level14State == 1)
         {
             button14.SetActive(true);
@@ -457,7 +457,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData15 data15 = SaveSystem15.LoadPlayer15();
-        level15State = data15.state15;
+        level15State = data15?.state15 ?? 0;
         // Unlocking level 15 also shows the arrows leading on to level 16.
         if (level15State == 1)
         {
@@ -475,7 +475,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData16 data16 = SaveSystem16.LoadPlayer16();
-        level16State = data16.state16;
+        level16State = data16?.state16 ?? 0;
         if (level16State == 1)
         {
             button16.SetActive(true);
@@ -488,7 +488,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData17 data17 = SaveSystem17.LoadPlayer17();
-        level17State = data17.state17;
+        level17State = data17?.state17 ?? 0;
         if (level17State == 1)
         {
             button17.SetActive(true);
@@ -501,7 +501,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData18 data18 = SaveSystem18.LoadPlayer18();
-        level18State = data18.state18;
+        level18State = data18?.state18 ?? 0;
         // Unlocking level 18 also shows the arrows leading on to level 19.
         if (level18State == 1)
         {
@@ -519,7 +519,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData19 data19 = SaveSystem19.LoadPlayer19();
-        level19State = data19.state19;
+        level19State = data19?.state19 ?? 0;
         if (level19State == 1)
         {
             button19.SetActive(true);
@@ -532,7 +532,7 @@ public class LevelManager : MonoBehaviour
         }
 
         PlayerData20 data20 = SaveSystem20.LoadPlayer20();
-        level20State = data20.state20;
+        level20State = data20?.state20 ?? 0;
         if (level20State == 1)
         {
             button20.SetActive(true);
@@ -785,7 +785,7 @@ public class LevelManager : MonoBehaviour
     /// </summary>
     public void ActivateButton11()
     {
-        PlayerData data = SaveSystem.LoadPlayer();
+        PlayerData data = SaveSystem.LoadPlayer() ?? new PlayerData(this);
         levels11_20 = data.lvl11_20;
 
         if (levels11_20==1)
@@ -1328,7 +1328,7 @@ public class LevelManager : MonoBehaviour
             PlayerData data = SaveSystem.LoadPlayer();
             levels11_20 = data.lvl11_20;
             PlayerData11 data11 = SaveSystem11.LoadPlayer11();
-            level11State = data11.state11;
+            level11State = data11?.state11 ?? 0;
             if (level11State == 1 && levels11_20 == 1)
             {
                 button11.SetActive(true);

@@ -22,7 +22,7 @@ public class UnlockLevel10_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s10 = data.sol10;
+        s10 = data?.sol10 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s10 == 1)
         {

@@ -22,7 +22,7 @@ public class UnlockLevel11_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s11 = data.sol11;
+        s11 = data?.sol11 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s11 == 1)
         {

@@ -22,7 +22,7 @@ public class UnlockLevel12_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s12 = data.sol12;
+        s12 = data?.sol12 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s12 == 1)
         {

@@ -22,7 +22,7 @@ public class UnlockLevel13_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s13 = data.sol13;
+        s13 = data?.sol13 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s13 == 1)
         {

@@ -22,7 +22,7 @@ public class UnlockLevel14_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s14 = data.sol14;
+        s14 = data?.sol14 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s14 == 1)
         {

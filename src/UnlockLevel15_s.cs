@@ -22,7 +22,7 @@ public class UnlockLevel15_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s15 = data.sol15;
+        s15 = data?.sol15 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s15 == 1)
         {

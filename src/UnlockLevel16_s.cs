@@ -22,7 +22,7 @@ public class UnlockLevel16_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s16 = data.sol16;
+        s16 = data?.sol16 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s16 == 1)
         {

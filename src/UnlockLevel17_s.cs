@@ -22,7 +22,7 @@ public class UnlockLevel17_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s17 = data.sol17;
+        s17 = data?.sol17 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s17 == 1)
         {

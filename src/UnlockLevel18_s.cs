@@ -22,7 +22,7 @@ public class UnlockLevel18_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s18 = data.sol18;
+        s18 = data?.sol18 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s18 == 1)
         {

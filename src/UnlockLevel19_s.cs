@@ -22,7 +22,7 @@ public class UnlockLevel19_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s19 = data.sol19;
+        s19 = data?.sol19 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s19 == 1)
         {

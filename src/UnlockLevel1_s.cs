@@ -22,7 +22,7 @@ public class UnlockLevel1_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s1 = data.sol1;
+        s1 = data?.sol1 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s1 == 1)
         {

@@ -22,7 +22,7 @@ public class UnlockLevel20_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s20 = data.sol20;
+        s20 = data?.sol20 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s20 == 1)
         {

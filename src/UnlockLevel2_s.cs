@@ -22,7 +22,7 @@ public class UnlockLevel2_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s2 = data.sol2;
+        s2 = data?.sol2 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s2 == 1)
         {

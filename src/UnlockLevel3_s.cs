@@ -22,7 +22,7 @@ public class UnlockLevel3_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s3 = data.sol3;
+        s3 = data?.sol3 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s3 == 1)
         {

@@ -22,7 +22,7 @@ public class UnlockLevel4_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s4 = data.sol4;
+        s4 = data?.sol4 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s4 == 1)
         {

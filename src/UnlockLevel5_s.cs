@@ -22,7 +22,7 @@ public class UnlockLevel5_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s5 = data.sol5;
+        s5 = data?.sol5 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s5 == 1)
         {

@@ -22,7 +22,7 @@ public class UnlockLevel6_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s6 = data.sol6;
+        s6 = data?.sol6 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s6 == 1)
         {

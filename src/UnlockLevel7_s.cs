@@ -22,7 +22,7 @@ public class UnlockLevel7_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s7 = data.sol7;
+        s7 = data?.sol7 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s7 == 1)
         {

@@ -22,7 +22,7 @@ public class UnlockLevel8_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s8 = data.sol8;
+        s8 = data?.sol8 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s8 == 1)
         {

@@ -22,7 +22,7 @@ public class UnlockLevel9_s : MonoBehaviour
         PauseBug.SetActive(false);
         PauseBug.SetActive(true);
         PlayerData data = SaveSystem.LoadPlayer();
-        s9 = data.sol9;
+        s9 = data?.sol9 ?? 0;
         // Only 1 shows both objects; any other value hides them.
         if (s9 == 1)
         {

@@ -60,7 +60,7 @@ public static class Commands
                 frames = int.Parse(words[1]);
                 break;
             case "enter":
-                GameObject target = Find(words[1]);
+                GameObject target = GameObject.Find(words[1]);
                 if (target == null)
                 {
                     return "no object named " + words[1];
@@ -89,7 +89,7 @@ public static class Commands
     /// </summary>
     public static void Enter(GameObject target, string tag)
     {
-        GameObject other = tag == "Player" ? Find("Player") : null;
+        GameObject other = tag == "Player" ? GameObject.Find("Player") : null;
         if (other == null)
         {
             other = new GameObject("Passing " + tag) { tag = tag };
@@ -109,7 +109,7 @@ public static class Commands
     // A scene button's click, or a LevelManager handler as the level select's buttons call it.
     static string Click(string name)
     {
-        Button button = Find(name)?.GetComponent<Button>();
+        Button button = GameObject.Find(name)?.GetComponent<Button>();
         LevelManager manager = UnityEngine.Object.FindObjectOfType<LevelManager>();
         MethodInfo handler = typeof(LevelManager).GetMethod(name, Type.EmptyTypes);
         if (button != null)
@@ -130,16 +130,16 @@ public static class Commands
 
     static string Point(string[] words)
     {
-        GameObject target = Find(words[1]);
+        GameObject target = GameObject.Find(words[1]);
+        if (target == null)
+        {
+            return "no object named " + words[1];
+        }
         var data = new PointerEventData();
         if (words.Length > 3)
         {
             data.position = new Vector2(float.Parse(words[2], CultureInfo.InvariantCulture),
                 float.Parse(words[3], CultureInfo.InvariantCulture));
-        }
-        if (target == null)
-        {
-            return "no object named " + words[1];
         }
         if (words[0] == "down")
         {
@@ -155,11 +155,6 @@ public static class Commands
         }
         Engine.RunFrame();
         return null;
-    }
-
-    static GameObject Find(string name)
-    {
-        return GameObject.Find(name);
     }
 
     /// <summary>What the screen shows, a line a thing.</summary>
@@ -184,7 +179,7 @@ public static class Commands
         {
             state["shop " + buy.itemType] = buy.priceText.text;
         }
-        GameObject player = Find("Player");
+        GameObject player = GameObject.Find("Player");
         if (player != null)
         {
             state["player"] = player.transform.position.ToString();
@@ -195,12 +190,12 @@ public static class Commands
             state[stick.name] = new Vector2(stick.Horizontal, stick.Vertical)
                 + (stick.background.gameObject.activeSelf ? "" : " hidden");
         }
-        Text label = Find("LevelLabel")?.GetComponent<Text>();
+        Text label = GameObject.Find("LevelLabel")?.GetComponent<Text>();
         if (label != null)
         {
             state["level label"] = label.text;
         }
-        ButtonIsPressed held = Find("HoldButton")?.GetComponent<ButtonIsPressed>();
+        ButtonIsPressed held = GameObject.Find("HoldButton")?.GetComponent<ButtonIsPressed>();
         if (held != null)
         {
             state["hold button"] = held.buttonPressed ? "pressed" : "released";

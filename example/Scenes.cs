@@ -96,18 +96,15 @@ public static class Scenes
         Trigger("InterstitialAdTrigger", typeof(RequestInterstitialAd));
         Trigger("RewardedAdTrigger", typeof(RequestVideoRewardAd));
 
-        GameObject solution = Trigger("UnlockLevel" + n + "_s", null);
-        solution.SetActive(false);
-        Component trigger = solution.AddComponent(GameType("UnlockLevel" + n + "_s"));
+        MonoBehaviour solution = Trigger("UnlockLevel" + n + "_s", GameType("UnlockLevel" + n + "_s"));
         // Every solution trigger names its two objects solu1a and solu1b.
         SolutionObjects = new[] { new GameObject("solu1a"), new GameObject("solu1b") };
         foreach (GameObject part in SolutionObjects)
         {
             part.SetActive(false);
-            trigger.GetType().GetField(part.name).SetValue(trigger, part);
+            solution.GetType().GetField(part.name).SetValue(solution, part);
         }
-        trigger.GetType().GetField("PauseBug").SetValue(trigger, new GameObject("PauseBug"));
-        solution.SetActive(true);
+        solution.GetType().GetField("PauseBug").SetValue(solution, new GameObject("PauseBug"));
 
         new GameObject("Cup").AddComponent<Collider2D>().gameObject.AddComponent<CupScript>();
         new GameObject("Skull").AddComponent<Collider2D>().gameObject.AddComponent<SkullScript>();
@@ -127,15 +124,11 @@ public static class Scenes
         return typeof(LevelManager).Assembly.GetType(name);
     }
 
-    static GameObject Trigger(string name, Type script)
+    static MonoBehaviour Trigger(string name, Type script)
     {
         GameObject go = new GameObject(name);
         go.AddComponent<Collider>();
-        if (script != null)
-        {
-            go.AddComponent(script);
-        }
-        return go;
+        return (MonoBehaviour)go.AddComponent(script);
     }
 
     // A joystick with its background (200 wide) and handle, wired before it wakes.

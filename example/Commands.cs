@@ -68,11 +68,15 @@ public static class Commands
                 Enter(target, words.Length > 2 ? words[2] : "Player");
                 break;
             case "click":
-                return Click(words[1]);
             case "down":
             case "drag":
             case "up":
-                return Point(words);
+                string missing = words[0] == "click" ? Click(words[1]) : Point(words);
+                if (missing != null)
+                {
+                    return missing;
+                }
+                break;
             default:
                 return "unknown command: " + words[0] + "\n" + Help;
         }
@@ -106,7 +110,8 @@ public static class Commands
         }
     }
 
-    // A scene button's click, or a LevelManager handler as the level select's buttons call it.
+    // A scene button's click, or a LevelManager handler as the level select's buttons call it;
+    // gives what is missing, or null.
     static string Click(string name)
     {
         Button button = GameObject.Find(name)?.GetComponent<Button>();
@@ -124,7 +129,6 @@ public static class Commands
         {
             return "no button or handler named " + name;
         }
-        Engine.RunFrame();
         return null;
     }
 
@@ -153,7 +157,6 @@ public static class Commands
         {
             target.GetComponent<IPointerUpHandler>()?.OnPointerUp(data);
         }
-        Engine.RunFrame();
         return null;
     }
 

@@ -33,7 +33,7 @@ public static class SaveSystem
         BinaryFormatter formatter = new BinaryFormatter();
         string path = Application.persistentDataPath + "/player1.collectables";
         // Create truncates any existing save, so each call replaces the whole file.
-        FileStream stream = new FileStream(path, FileMode.Create);
+        using FileStream stream = new FileStream(path, FileMode.Create);
         
         PlayerData data = new PlayerData(player);
         
@@ -52,7 +52,7 @@ public static class SaveSystem
             // Renaming or moving PlayerData changes FullName, and files written before that then
             // fail here.
             formatter.Binder = new SaveDataBinder(typeof(PlayerData));
-            FileStream stream = new FileStream(path, FileMode.Open);
+            using FileStream stream = new FileStream(path, FileMode.Open);
 
             PlayerData data = formatter.Deserialize(stream) as PlayerData;
             stream.Close();

@@ -22,7 +22,7 @@ public static class SaveSystem10
         BinaryFormatter formatter = new BinaryFormatter();
         string path = Application.persistentDataPath + "/level.10";
         // Create overwrites any earlier level.10 file.
-        FileStream stream = new FileStream(path, FileMode.Create);
+        using FileStream stream = new FileStream(path, FileMode.Create);
         
         PlayerData10 data = new PlayerData10(player);
         
@@ -40,7 +40,7 @@ public static class SaveSystem10
             BinaryFormatter formatter = new BinaryFormatter();
             // Only PlayerData10 may be read back from this file.
             formatter.Binder = new SaveDataBinder(typeof(PlayerData10));
-            FileStream stream = new FileStream(path, FileMode.Open);
+            using FileStream stream = new FileStream(path, FileMode.Open);
 
             PlayerData10 data = formatter.Deserialize(stream) as PlayerData10;
             stream.Close();

@@ -22,7 +22,7 @@ public static class SaveSystem11
         BinaryFormatter formatter = new BinaryFormatter();
         string path = Application.persistentDataPath + "/level.11";
         // Create overwrites any earlier level.11 file.
-        FileStream stream = new FileStream(path, FileMode.Create);
+        using FileStream stream = new FileStream(path, FileMode.Create);
         
         PlayerData11 data = new PlayerData11(player);
         
@@ -40,7 +40,7 @@ public static class SaveSystem11
             BinaryFormatter formatter = new BinaryFormatter();
             // Only PlayerData11 may be read back from this file.
             formatter.Binder = new SaveDataBinder(typeof(PlayerData11));
-            FileStream stream = new FileStream(path, FileMode.Open);
+            using FileStream stream = new FileStream(path, FileMode.Open);
 
             PlayerData11 data = formatter.Deserialize(stream) as PlayerData11;
             stream.Close();

@@ -9,7 +9,7 @@ public static class SaveSystem7
         BinaryFormatter formatter7 = new BinaryFormatter();
         // Each level has its own file. FileMode.Create replaces any earlier save for this level.
         string path7 = Application.persistentDataPath + "/level.7";
-        FileStream stream7 = new FileStream(path7, FileMode.Create);
+        using FileStream stream7 = new FileStream(path7, FileMode.Create);
 
         PlayerData7 data7 = new PlayerData7(player);
 
@@ -27,7 +27,7 @@ public static class SaveSystem7
             BinaryFormatter formatter = new BinaryFormatter();
             // Without the binder, the file could name any type to be created.
             formatter.Binder = new PlayerDataBinder7();
-            FileStream stream = new FileStream(path7, FileMode.Open);
+            using FileStream stream = new FileStream(path7, FileMode.Open);
 
             // The binder allows only PlayerData7, so the cast here cannot silently yield another
             // type.

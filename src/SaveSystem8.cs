@@ -10,7 +10,7 @@ public static class SaveSystem8
         BinaryFormatter formatter8 = new BinaryFormatter();
         // Each level has its own file. FileMode.Create replaces any earlier save for this level.
         string path8 = Application.persistentDataPath + "/level.8";
-        FileStream stream8 = new FileStream(path8, FileMode.Create);
+        using FileStream stream8 = new FileStream(path8, FileMode.Create);
 
         PlayerData8 data8 = new PlayerData8(player);
 
@@ -28,7 +28,7 @@ public static class SaveSystem8
             BinaryFormatter formatter = new BinaryFormatter();
             // Without the binder, the file could name any type to be created.
             formatter.Binder = new PlayerDataBinder8();
-            FileStream stream = new FileStream(path8, FileMode.Open);
+            using FileStream stream = new FileStream(path8, FileMode.Open);
 
             // The binder allows only PlayerData8, so the cast here cannot silently yield another
             // type.

@@ -10,7 +10,7 @@ public static class SaveSystem9
         BinaryFormatter formatter9 = new BinaryFormatter();
         // Each level has its own file. FileMode.Create replaces any earlier save for this level.
         string path9 = Application.persistentDataPath + "/level.9";
-        FileStream stream9 = new FileStream(path9, FileMode.Create);
+        using FileStream stream9 = new FileStream(path9, FileMode.Create);
 
         PlayerData9 data9 = new PlayerData9(player);
 
@@ -28,7 +28,7 @@ public static class SaveSystem9
             BinaryFormatter formatter = new BinaryFormatter();
             // Without the binder, the file could name any type to be created.
             formatter.Binder = new PlayerDataBinder9();
-            FileStream stream = new FileStream(path9, FileMode.Open);
+            using FileStream stream = new FileStream(path9, FileMode.Open);
 
             // The binder allows only PlayerData9, so the cast here cannot silently yield another
             // type.

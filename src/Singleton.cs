@@ -28,7 +28,8 @@ public class Singleton<T> : MonoBehaviour where T : MonoBehaviour
 
     public virtual void Awake()
     {
-        if (m_instance == null)
+        // Instance may already hold this object, when another script read it before this Awake.
+        if (m_instance == null || m_instance == this)
         {
             m_instance = this as T;
 

@@ -80,6 +80,24 @@ public class PurchaseTests : GameTest
         Assert.Equal("Donation10 10.00 EUR", Find<Text>("ShopDonation10").text);
     }
 
+    // A script that wakes before the shop and reads it.
+    class ShopReader : MonoBehaviour
+    {
+        void Awake() { Singleton<IAPManager>.Instance.IsInitialized(); }
+    }
+
+    [Fact]
+    public void TheShopKeepsItselfWhenReadBeforeItsAwake()
+    {
+        Engine.Reset();
+        GameObject shop = new GameObject("Shop");
+        shop.SetActive(false);
+        shop.AddComponent<ShopReader>();
+        IAPManager manager = shop.AddComponent<IAPManager>();
+        shop.SetActive(true);
+        Assert.Same(manager, Singleton<IAPManager>.Instance);
+    }
+
     [Fact]
     public void TheUnpaidStoreGrantsNothing()
     {
